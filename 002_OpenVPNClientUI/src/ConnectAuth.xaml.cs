@@ -217,6 +217,12 @@ namespace OpenVPNClientUI
             }));
         }
 
+        private void userPass_PasswordChanged(object sender, RoutedEventArgs e)
+        {
+            // The Connect button and the connect itself read the password from the profile.
+            profileInfo.UserPass = userPass.Password;
+        }
+
         private void userPass_GotFocus(object sender, RoutedEventArgs e)
         {
             if (hidePanel.Visibility == Visibility.Visible)

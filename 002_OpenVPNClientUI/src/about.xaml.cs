@@ -49,10 +49,9 @@ namespace OpenVPNClientUI
 
         private void About_Loaded(object sender, RoutedEventArgs e)
         {
-            // DataContext is set before Version, and no change notification follows, so the
-            // binding only shows the value if it is still read after this handler returns.
-            this.DataContext = _versionInfo;
+            // Version is set before DataContext, since no change notification follows.
             _versionInfo.Version = utility.getVersion();
+            this.DataContext = _versionInfo;
         }
 
 
