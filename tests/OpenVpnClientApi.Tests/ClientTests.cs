@@ -48,12 +48,14 @@ public class ClientTests
         public override bool tun_builder_set_session_name(string name) { return Note("session " + name); }
         public override int tun_builder_establish() { Note("establish"); return Establish ? 5 : -1; }
         public override void tun_builder_teardown(bool disconnect) { Note("teardown"); }
+        public override void clock_tick() { Note("tick"); }
     }
 
-    private static ClientAPI_EvalConfig Evaluate(ClientAPI_OpenVPNClient client, string content)
+    private static ClientAPI_EvalConfig Evaluate(ClientAPI_OpenVPNClient client, string content, uint clockTickMS = 0)
     {
         using var config = new ClientAPI_Config();
         config.content = content;
+        config.clockTickMS = clockTickMS;
         return client.eval_config(config);
     }
 
@@ -136,12 +138,13 @@ public class ClientTests
     }
 
     [Fact]
-    public void PausesResumesAndReconnects()
+    public void PausesResumesReconnectsAndTicks()
     {
         using var client = new Recorder();
-        Evaluate(client, "remote vpn.example");
+        Evaluate(client, "remote vpn.example", 20);
         var thread = ConnectOn(client, s => { });
         Assert.True(client.WaitFor("event CONNECTED"));
+        Assert.True(client.WaitFor("tick", 2));
         client.pause("user asked");
         client.resume();
         client.reconnect(0);
