@@ -62,11 +62,10 @@ static class Program
                     if (connectedIndex != null)
                     {
                         // Each line counts what was sent before it.
-                        foreach (var stat in new[] { "BYTES_IN", "BYTES_OUT", "PACKETS_IN", "PACKETS_OUT" })
-                        {
-                            long value = stat == "BYTES_IN" ? bytesIn : stat == "BYTES_OUT" ? bytesOut : stat == "PACKETS_IN" ? packetsIn : packetsOut;
-                            Send("LogReceived", connectedIndex, "STAT: " + stat + "=" + value);
-                        }
+                        Send("LogReceived", connectedIndex, "STAT: BYTES_IN=" + bytesIn);
+                        Send("LogReceived", connectedIndex, "STAT: BYTES_OUT=" + bytesOut);
+                        Send("LogReceived", connectedIndex, "STAT: PACKETS_IN=" + packetsIn);
+                        Send("LogReceived", connectedIndex, "STAT: PACKETS_OUT=" + packetsOut);
                     }
                     break;
                 case "DisConnect":
