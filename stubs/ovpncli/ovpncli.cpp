@@ -462,6 +462,7 @@ ClientAPI_Status *ClientAPI_OpenVPNClient::connect() {
     stopping = false;
     commands.clear();
   }
+  log("Session is ACTIVE");
   event("CONNECTED", username + "@" + host + ":" + port + " (" + upper(proto) + ")");
   std::unique_lock<std::mutex> lock(m);
   while (!stopping) {
@@ -515,6 +516,7 @@ API void ClientAPI_OpenVPNClient_reconnect(ClientAPI_OpenVPNClient *p, int secon
     std::unique_lock<std::mutex> lock(p->m);
     if (p->cv.wait_for(lock, std::chrono::seconds(seconds), [p] { return p->stopping; })) return;
     lock.unlock();
+    p->log("Session is ACTIVE");
     p->event("CONNECTED", p->username + "@" + p->profile.host + ":" + p->profile.port + " (" + upper(p->profile.proto) + ")");
   });
 }

@@ -1,6 +1,7 @@
 // Stand-in for the local VPN service that the WPF program talks to over UDP, which is not in the
-// project. It plays the service and the VPN server from files: a folder of profiles named
-// <server>.ovpn and a file of the user names and passwords it accepts.
+// project. It plays the profile server from files: a folder of profiles named <server>.ovpn and a
+// file of the user names and passwords it accepts. Each connection then runs through the 001
+// library (a ClientAPI_OpenVPNClient subclass) on the engine stand-in.
 //   dotnet run --project stubs/vpnservice -- <profiles folder> <users file>
 using System;
 using System.Collections.Generic;
@@ -11,14 +12,69 @@ using System.Net.Sockets;
 using System.Security.Cryptography;
 using System.Text;
 using System.Text.Json;
+using System.Threading;
+using System.Threading.Tasks;
+
+// One connection: the engine's callbacks become datagrams to the program.
+class ServiceClient : ClientAPI_OpenVPNClient
+{
+    private readonly string index;
+    private string remote = "", layer = "", addresses = "", reroute = "IPv4=0 IPv6=0 flags=[ ]", dns = "", session = "";
+    private readonly StringBuilder routes = new StringBuilder();
+
+    public ServiceClient(string index)
+    {
+        this.index = index;
+    }
+
+    public override void log(ClientAPI_LogInfo info)
+    {
+        Program.Send("LogReceived", index, "LOG: " + info.text);
+    }
+
+    public override void event_(ClientAPI_Event ev)
+    {
+        if (ev.error)
+        {
+            Program.Send("LogReceived", index, "LOG: " + ev.name + ": " + ev.info);
+        }
+        else if (ev.name == "CONNECTED")
+        {
+            Program.Send("ConnectionEstablished", index, "");
+        }
+        else if (ev.name == "DISCONNECTED")
+        {
+            Program.Send("ConnectionClosed", index, "");
+        }
+    }
+
+    public override bool tun_builder_new() { return true; }
+    public override bool tun_builder_set_layer(int layer) { this.layer = "OSI_LAYER_" + layer; return true; }
+    public override bool tun_builder_set_remote_address(string address, bool ipv6) { remote = address; return true; }
+    public override bool tun_builder_add_address(string address, int prefix_length, string gateway, bool ipv6, bool net30) { addresses += "  " + address + "/" + prefix_length + " -> " + gateway + "\n"; return true; }
+    public override bool tun_builder_reroute_gw(bool ipv4, bool ipv6, uint flags) { reroute = "IPv4=" + (ipv4 ? 1 : 0) + " IPv6=" + (ipv6 ? 1 : 0) + " flags=[ ENABLE REROUTE_GW ]"; return true; }
+    public override bool tun_builder_add_route(string address, int prefix_length, int metric, bool ipv6) { routes.Append("  " + address + "/" + prefix_length + "\n"); return true; }
+    public override bool tun_builder_add_dns_server(string address, bool ipv6) { dns += "  " + address + "\n"; return true; }
+    public override bool tun_builder_set_mtu(int mtu) { return true; }
+    public override bool tun_builder_set_session_name(string name) { session = name; return true; }
+
+    // The block in the layout that MainWindow reads.
+    public override int tun_builder_establish()
+    {
+        Program.Send("LogReceived", index, "LOG: CAPTURED OPTIONS:\nSession Name: " + session + "\nLayer: " + layer + "\nRemote Address: " + remote +
+            "\nTunnel Addresses:\n" + addresses + "Reroute Gateway: " + reroute + "\nAdd Routes:\n" + routes + "Exclude Routes:\n" +
+            (dns != "" ? "DNS Servers:\n" + dns : "") + "Search Domains:");
+        return 0;
+    }
+}
 
 static class Program
 {
     const string Version = "1.0.0-standin";
     static readonly IPEndPoint programEndPoint = new IPEndPoint(IPAddress.Loopback, 8898);
     static UdpClient udp;
-    static string connectedIndex;
-    static long bytesIn, bytesOut, packetsIn, packetsOut;
+    static ServiceClient running;
+    static string runningIndex;
 
     static int Main(string[] args)
     {
@@ -37,10 +93,7 @@ static class Program
         while (true)
         {
             IPEndPoint from = null;
-            byte[] data = udp.Receive(ref from);
-            bytesIn += data.Length;
-            packetsIn++;
-            string text = Encoding.UTF8.GetString(data);
+            string text = Encoding.UTF8.GetString(udp.Receive(ref from));
             Console.WriteLine("in  {0}", text);
             JsonElement cmd;
             try
@@ -51,31 +104,29 @@ static class Program
             {
                 continue;
             }
-            string command = Field(cmd, "Command");
             string index = Field(cmd, "ProfileIndex");
-            switch (command)
+            lock (udp)
             {
-                case "Connect":
-                    Connect(cmd, index, profiles, users);
-                    break;
-                case "heartLive":
-                    if (connectedIndex != null)
-                    {
-                        // Each line counts what was sent before it.
-                        Send("LogReceived", connectedIndex, "STAT: BYTES_IN=" + bytesIn);
-                        Send("LogReceived", connectedIndex, "STAT: BYTES_OUT=" + bytesOut);
-                        Send("LogReceived", connectedIndex, "STAT: PACKETS_IN=" + packetsIn);
-                        Send("LogReceived", connectedIndex, "STAT: PACKETS_OUT=" + packetsOut);
-                    }
-                    break;
-                case "DisConnect":
-                case "Stop":
-                    Send("ConnectionClosed", string.IsNullOrEmpty(index) ? connectedIndex : index, "");
-                    connectedIndex = null;
-                    break;
-                case "GetVersion":
-                    Send("GetVersion", index, Version);
-                    break;
+                switch (Field(cmd, "Command"))
+                {
+                    case "Connect":
+                        // A profile download takes about two seconds.
+                        Task.Delay(2000).ContinueWith(t => Connect(cmd, index, profiles, users));
+                        break;
+                    case "heartLive":
+                        for (int i = 0; running != null && i < ClientAPI_OpenVPNClient.stats_n(); i++)
+                        {
+                            Send("LogReceived", runningIndex, "STAT: " + ClientAPI_OpenVPNClient.stats_name(i) + "=" + running.stats_value(i));
+                        }
+                        break;
+                    case "DisConnect":
+                    case "Stop":
+                        running?.stop();
+                        break;
+                    case "GetVersion":
+                        Send("GetVersion", index, Version);
+                        break;
+                }
             }
         }
     }
@@ -85,14 +136,15 @@ static class Program
         return json.TryGetProperty(name, out var v) && v.ValueKind == JsonValueKind.String ? v.GetString() : "";
     }
 
-    static void Send(string type, string index, string message)
+    public static void Send(string type, string index, string message)
     {
         string json = JsonSerializer.Serialize(new { Type = type, ProfileIndex = index, Message = message });
         byte[] data = Encoding.UTF8.GetBytes(json);
-        udp.Send(data, data.Length, programEndPoint);
-        bytesOut += data.Length;
-        packetsOut++;
-        Console.WriteLine("out {0}", json);
+        lock (programEndPoint)
+        {
+            udp.Send(data, data.Length, programEndPoint);
+            Console.WriteLine("out {0}", json);
+        }
     }
 
     static void Connect(JsonElement cmd, string index, string profiles, Dictionary<string, string> users)
@@ -120,54 +172,42 @@ static class Program
         {
             Send("MD5Changed", index, md5);
         }
-        bytesIn = bytesOut = packetsIn = packetsOut = 0;
-        string host = server, port = "1194", proto = "udp", address = null, mask = null;
-        bool reroute = false;
-        var routes = new List<string>();
-        var dns = new List<string>();
-        foreach (string line in Encoding.UTF8.GetString(profile).Split('\n'))
+
+        var client = new ServiceClient(index);
+        using (var config = new ClientAPI_Config())
         {
-            string[] w = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
-            if (w.Length == 0) continue;
-            if (w[0] == "remote" && w.Length > 1)
+            config.content = Encoding.UTF8.GetString(profile);
+            using var eval = client.eval_config(config);
+            if (eval.error)
             {
-                host = w[1];
-                if (w.Length > 2) port = w[2];
-                if (w.Length > 3) proto = w[3];
+                Send("DownloadFailed", index, eval.message);
+                client.Dispose();
+                return;
             }
-            else if (w[0] == "ifconfig" && w.Length > 2) { address = w[1]; mask = w[2]; }
-            else if (w[0] == "redirect-gateway") reroute = true;
-            else if (w[0] == "route" && w.Length > 1) routes.Add(w[1] + "/" + Prefix(w.Length > 2 ? w[2] : "255.255.255.255"));
-            else if (w[0] == "dhcp-option" && w.Length > 2 && w[1] == "DNS") dns.Add(w[2]);
         }
-        Send("LogReceived", index, "LOG: Contacting " + host + ":" + port + " via " + proto.ToUpperInvariant());
-
-        // The block in the layout that MainWindow reads.
-        var block = new StringBuilder("CAPTURED OPTIONS:\nSession Name: " + host + "\nLayer: OSI_LAYER_3\nRemote Address: " + host + "\n");
-        if (address != null)
+        using (var creds = new ClientAPI_ProvideCreds())
         {
-            byte[] gw = IPAddress.Parse(address).GetAddressBytes().Zip(IPAddress.Parse(mask).GetAddressBytes(), (a, m) => (byte)(a & m)).ToArray();
-            gw[3]++;
-            block.Append("Tunnel Addresses:\n  " + address + "/" + Prefix(mask) + " -> " + new IPAddress(gw) + "\n");
+            creds.username = user;
+            creds.password = pass;
+            client.provide_creds(creds);
         }
-        block.Append("Reroute Gateway: IPv4=" + (reroute ? "1" : "0") + " flags=[ " + (reroute ? "ENABLE REROUTE_GW " : "") + "]\n");
-        block.Append("Add Routes:\n");
-        routes.ForEach(r => block.Append("  " + r + "\n"));
-        block.Append("Exclude Routes:\n");
-        if (dns.Count > 0)
+        lock (udp)
         {
-            block.Append("DNS Servers:\n");
-            dns.ForEach(d => block.Append("  " + d + "\n"));
+            running?.stop();
+            running = client;
+            runningIndex = index;
         }
-        block.Append("Search Domains:");
-        Send("LogReceived", index, "LOG: " + block);
-        Send("LogReceived", index, "LOG: Session is ACTIVE");
-        Send("ConnectionEstablished", index, "");
-        connectedIndex = index;
-    }
-
-    static int Prefix(string mask)
-    {
-        return IPAddress.Parse(mask).GetAddressBytes().Sum(b => Convert.ToString(b, 2).Count(c => c == '1'));
+        new Thread(() =>
+        {
+            client.connect().Dispose();
+            lock (udp)
+            {
+                if (running == client)
+                {
+                    running = null;
+                }
+            }
+            client.Dispose();
+        }).Start();
     }
 }

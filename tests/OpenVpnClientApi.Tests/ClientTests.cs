@@ -117,7 +117,7 @@ public class ClientTests
 
         string[] expected = { "log Contacting vpn.example:443 via TCP", "event CONNECTING", "new", "layer 3", "remote vpn.example",
             "address 10.8.0.6/24", "reroute", "route 192.168.10.0/24", "dns 10.8.0.1", "mtu 1400", "session vpn.example",
-            "establish", "event CONNECTED", "event DISCONNECTED", "teardown" };
+            "establish", "log Session is ACTIVE", "event CONNECTED", "event DISCONNECTED", "teardown" };
         Assert.Equal(expected, client.Seen);
     }
 
