@@ -23,7 +23,7 @@ namespace OpenVPNClientUI
             // Closing the main window only hides it; the tray icon brings it back or exits.
             notifyIcon = (TaskbarIcon)FindResource("NotifyIcon");
             notifyIcon.DataContext = new TaskbarIconViewModel();
-            notifyIcon.ForceCreate();
+            notifyIcon.ForceCreate(false);
         }
 
         private void App_ShowWindowEvent(object sender, EventArgs e)
