@@ -103,8 +103,8 @@ namespace OpenVPNClientUI
         //当用户信息中有更新则刷新
         private void ProfileInfo_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            // A null name or password counts as filled here, because only "" is tested.
-            if (profileInfo.UserName != "" && profileInfo.UserPass != "")
+            // Connect needs both a name and a password.
+            if (!string.IsNullOrEmpty(profileInfo.UserName) && !string.IsNullOrEmpty(profileInfo.UserPass))
             {
                 // BeginInvoke marshals to the UI thread, since the change may be raised from any
                 // thread.
@@ -162,9 +162,8 @@ namespace OpenVPNClientUI
                                 {
                                     Directory.CreateDirectory(configPath);
                                 }
-                                // OpenOrCreate does not truncate, so a shorter config leaves the
-                                // tail of an older file in place.
-                                using (FileStream writer = new FileStream(configPath + "/" + configName, FileMode.OpenOrCreate, FileAccess.Write, FileShare.ReadWrite))
+                                // Create truncates an older file, so no tail of it stays.
+                                using (FileStream writer = new FileStream(configPath + "/" + configName, FileMode.Create, FileAccess.Write, FileShare.ReadWrite))
                                 {
                                     using (StreamWriter sw = new StreamWriter(writer))
                                     {

@@ -86,25 +86,25 @@ namespace OpenVPNClientUI
         private void ListenForClients()
         {
 
-            try
+            while (isRunning)
             {
-                while (isRunning)
+                try
                 {
                     IPEndPoint clientEndPoint = new IPEndPoint(IPAddress.Any, 0);
                     if (udpListener != null)
                     {
                         // Blocks until a datagram arrives. Closing the client in Exit makes this
-                        // throw, which ends the loop through the catch.
+                        // throw after isRunning is cleared, which ends the loop.
                         byte[] data = udpListener.Receive(ref clientEndPoint);
                         string message = Encoding.UTF8.GetString(data);
                         Console.WriteLine("接收到来自 {0}:{1} 的消息：{2}", clientEndPoint.Address, clientEndPoint.Port, message);
                         DataResolver(message);
                     }
                 }
-            }
-            catch (Exception ex)
-            {
-                Console.WriteLine("接收消息时发生错误：{0}", ex.Message);
+                catch (Exception ex)
+                {
+                    Console.WriteLine("接收消息时发生错误：{0}", ex.Message);
+                }
             }
         }
 
@@ -246,6 +246,11 @@ namespace OpenVPNClientUI
             // Cleared before the sockets close so the listen loop does not restart after the
             // Receive exception.
             isRunning = false;
+            if (timer != null)
+            {
+                timer.Dispose();
+                timer = null;
+            }
             if(udpListener!= null)
             {
                 udpListener.Close();
@@ -384,9 +389,8 @@ namespace OpenVPNClientUI
             int day = System.DateTime.Now.Day;
             int hour = System.DateTime.Now.Hour;
             int minute = System.DateTime.Now.Minute;
-            // Fields are not zero-padded, so the stamp is not fixed-width or sortable. Example:
-            // 2024-1-5 9:07 gives "2024159 7" without the space.
-            return string.Format("{0}{1}{2}{3}{4}",year,month,day,hour,minute);
+            // Fields are zero-padded. Example: 2024-1-5 9:07 gives "202401050907".
+            return string.Format("{0}{1:D2}{2:D2}{3:D2}{4:D2}",year,month,day,hour,minute);
         }
 
         public void writeSysLog(string type, string message)
@@ -411,33 +415,39 @@ namespace OpenVPNClientUI
             string filename = "DalvoRaVPN.log";
             string filePath = System.IO.Path.Combine(strFilePath, filename);
             // The lock covers rotation and append, so concurrent writers cannot rotate the file in
-            // the middle of an append. An exception thrown inside would leave the lock held.
+            // the middle of an append. It is released even when an exception is thrown inside.
             rwls.EnterWriteLock();
-            if (System.IO.File.Exists(filePath))
+            try
             {
-                System.IO.FileInfo info = new System.IO.FileInfo(filePath);
-                // Rotates the file once it exceeds 200 KB. A rotated file with the same minute
-                // stamp is overwritten.
-                if (info.Length > 200 * 1024.0)
+                if (System.IO.File.Exists(filePath))
                 {
-                    System.IO.File.Copy(info.FullName, System.IO.Path.Combine(strFilePath, "DalvoRaVPN." + getDateString() + ".log"), true);
-                    System.IO.File.Delete(filePath);
+                    System.IO.FileInfo info = new System.IO.FileInfo(filePath);
+                    // Rotates the file once it exceeds 200 KB. A rotated file with the same minute
+                    // stamp is overwritten.
+                    if (info.Length > 200 * 1024.0)
+                    {
+                        System.IO.File.Copy(info.FullName, System.IO.Path.Combine(strFilePath, "DalvoRaVPN." + getDateString() + ".log"), true);
+                        System.IO.File.Delete(filePath);
+                    }
+                }
+
+                using (var fs = new FileStream(filePath, FileMode.Append, FileAccess.Write, FileShare.Write))
+                {
+                    using (StreamWriter sw = new StreamWriter(fs))
+                    {
+                        sw.WriteLine(time);
+                        sw.WriteLine(message);
+
+                        sw.Flush();
+                        sw.Close();
+                    }
+                    fs.Close();
                 }
             }
-
-            using (var fs = new FileStream(filePath, FileMode.Append, FileAccess.Write, FileShare.Write))
+            finally
             {
-                using (StreamWriter sw = new StreamWriter(fs))
-                {
-                    sw.WriteLine(time);
-                    sw.WriteLine(message);
-
-                    sw.Flush();
-                    sw.Close();
-                }
-                fs.Close();
+                rwls.ExitWriteLock();
             }
-            rwls.ExitWriteLock();
         }
 
         public void Stop(ProfileInfo dataObject)

@@ -115,6 +115,7 @@ namespace OpenVPNClientUI
             }
             else
             {
+                profileInfo.PropertyChanged -= ProfileInfo_PropertyChanged;
                 DialogResult = true;
             }
         }

@@ -217,8 +217,15 @@ namespace OpenVPNClientUI
             {
                
                 rwls.EnterReadLock(); 
-                var lines1 = System.IO.File.ReadLines(logPath, System.Text.Encoding.UTF8);
-                rwls.ExitReadLock();
+                List<string> lines1;
+                try
+                {
+                    lines1 = System.IO.File.ReadLines(logPath, System.Text.Encoding.UTF8).ToList();
+                }
+                finally
+                {
+                    rwls.ExitReadLock();
+                }
                 var localStatusList = new List<LogInfo>();
 
 
@@ -271,8 +278,14 @@ namespace OpenVPNClientUI
                 for(int j = 0; j < logfiles.Length; j++)
                 {
                     rwls.EnterWriteLock();
-                    System.IO.File.Delete(logfiles[j]);
-                    rwls.ExitWriteLock();
+                    try
+                    {
+                        System.IO.File.Delete(logfiles[j]);
+                    }
+                    finally
+                    {
+                        rwls.ExitWriteLock();
+                    }
                 }
                   
             }

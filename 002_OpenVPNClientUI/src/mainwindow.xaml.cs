@@ -77,7 +77,8 @@ namespace OpenVPNClientUI
         private void Connect()
         {
             // Handlers are attached only on the first connect, so each event fires once per
-            // window, not once per connect. isInit is set only after Connect returns.
+            // window, not once per connect. isInit is set before Connect, so a throw does not
+            // attach them again.
             if (!isInit)
             {
                 try
@@ -90,10 +91,9 @@ namespace OpenVPNClientUI
                     VPNManager.CredFailed += new EventHandler<string>(VPNManager_CredFailed);
                     VPNManager.MD5Changed += new EventHandler<commonData.MessageInfo>(VPNManager_MD5Changed);
                     VPNManager.ConnectionProcess += new EventHandler<commonData.MessageInfo>(VPNManager_ConnectionProcess);
+                    isInit = true;
 
                     VPNManager.Connect(curProfile);
-
-                    isInit = true;
                 }
                 catch (Exception e1)
                 {

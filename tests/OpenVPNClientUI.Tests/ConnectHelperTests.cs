@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Threading;
 using Newtonsoft.Json.Linq;
 using OpenVPNClientUI;
 using Xunit;
@@ -89,6 +91,18 @@ public class ConnectHelperTests
             Assert.Equal("u", (string)connect["UserName"]);
             Assert.Equal("p", (string)connect["UserPass"]);
 
+            // A malformed datagram does not end the listener.
+            using var changed = new ManualResetEventSlim();
+            EventHandler<commonData.MessageInfo> md5 = (s, m) => changed.Set();
+            helper.MD5Changed += md5;
+            foreach (string datagram in new[] { "{bad", Message("MD5Changed", "42", "new") })
+            {
+                byte[] bytes = Encoding.UTF8.GetBytes(datagram);
+                service.Send(bytes, bytes.Length, new IPEndPoint(IPAddress.Loopback, 8898));
+            }
+            Assert.True(changed.Wait(5000));
+            helper.MD5Changed -= md5;
+
             helper.ResetSettings(new SettingInfo { CurLang = "de-DE", AutoLaunch = true, MinWindow = false, TimeOutDuration = 30 });
             var settings = Enumerable.Range(0, 4).Select(i => Next(service)).Select(j => (string)j["Command"] + "=" + (string)j["Message"]);
             Assert.Equal(new[] { "Language=de-DE", "AutoLaunch=True", "MinWindow=False", "Timeout=30" }, settings);
@@ -121,6 +135,12 @@ public class ConnectHelperTests
     {
         var helper = ConnectHelper.Instance();
         helper.Connect(ProfileCaches.GetInstance().ProfileList.First(p => p.ProfileIndex == Setup.SavedIndex));
+        // A log file that can't be opened fails that write only.
+        string logPath = Path.Combine(utility.userDirectory, "Logs", "DalvoRaVPN.log");
+        File.Delete(logPath);
+        Directory.CreateDirectory(logPath);
+        Assert.Throws<UnauthorizedAccessException>(() => helper.writeSysLog("info", "blocked"));
+        Directory.Delete(logPath);
         helper.writeSysLog("warning", "first line\nsecond line");
         LogTempCaches.GetInstance().LogList.Clear();
         LogTempCaches.GetInstance().getLogs();
