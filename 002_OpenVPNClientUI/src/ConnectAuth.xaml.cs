@@ -30,6 +30,7 @@ namespace OpenVPNClientUI
         public ConnectAuth()
         {
             InitializeComponent();
+            this.Closed += (s, e) => profileInfo.PropertyChanged -= ProfileInfo_PropertyChanged;
         }
 
         private void cancel_Click(object sender, RoutedEventArgs e)

@@ -405,8 +405,9 @@ namespace OpenVPNClientUI
             string time = "[" + type + "][" + curProfile.ProfileIndex + "][" + System.DateTime.Now.ToString() + "]";
             LogTempCaches.GetInstance().AddLogs(time, message);
 
-            // Newlines become tabs so each message stays on one line under its header.
-            message = message.Replace("\n", "\t");
+            // Newlines become tabs and carriage returns are dropped, so each message stays on one
+            // line under its header.
+            message = message.Replace("\r", "").Replace("\n", "\t");
             if (!System.IO.Directory.Exists(strFilePath))
             {
                 System.IO.Directory.CreateDirectory(strFilePath);

@@ -141,7 +141,7 @@ public class ConnectHelperTests
         Directory.CreateDirectory(logPath);
         Assert.Throws<UnauthorizedAccessException>(() => helper.writeSysLog("info", "blocked"));
         Directory.Delete(logPath);
-        helper.writeSysLog("warning", "first line\nsecond line");
+        helper.writeSysLog("warning", "first line\r\nsecond line");
         LogTempCaches.GetInstance().LogList.Clear();
         LogTempCaches.GetInstance().getLogs();
         LogInfo entry = LogTempCaches.GetInstance().LogList.First(l => l.Message == "first line\nsecond line");
