@@ -73,8 +73,6 @@ namespace OpenVPNClientUI
             profile.ProfileName = info.ProfileName;
             profile.VPNServer = info.VPNServer;
             SimpleProfileCaches.GetInstance().SimpleProfileList.Add(profile);
-            // This serialized text is not used; the save below serializes the list again.
-            var configfile = Newtonsoft.Json.JsonConvert.SerializeObject(SimpleProfileCaches.GetInstance().SimpleProfileList);
             // Only the simple fields (index, name, server) reach the file; Enabled and connection
             // state are kept only in memory.
             utility.saveJSONObject(SimpleProfileCaches.GetInstance().SimpleProfileList);

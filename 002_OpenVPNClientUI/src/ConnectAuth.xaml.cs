@@ -157,7 +157,7 @@ namespace OpenVPNClientUI
                         {
                             if (code == 200)
                             {
-                                string content_ = Base64Decrypt(message.ToString());
+                                string configText = Base64Decode(message.ToString());
                                 String configName = info.ProfileName + ".ovpn";
                                 if (!Directory.Exists(configPath))
                                 {
@@ -168,7 +168,7 @@ namespace OpenVPNClientUI
                                 {
                                     using (StreamWriter sw = new StreamWriter(writer))
                                     {
-                                        sw.WriteLine(content_);
+                                        sw.WriteLine(configText);
                                         sw.Flush();
                                         sw.Close();
                                     }
@@ -185,7 +185,7 @@ namespace OpenVPNClientUI
         /// <summary>
         /// Throws FormatException on input that is not valid Base64.
         /// </summary>
-        public string Base64Decrypt(string str)
+        public string Base64Decode(string str)
         {
             //将一个base64格式的字符转换为Byte类型
             byte[] decode = Convert.FromBase64String(str);

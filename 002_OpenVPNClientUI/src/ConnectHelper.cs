@@ -480,22 +480,22 @@ namespace OpenVPNClientUI
             profile.Message = setInfo.CurLang;
             SendMessage(profile);
 
-            commonData.ConnectProfile profile2 = new commonData.ConnectProfile();
-            profile2.Command = "AutoLaunch";
-            profile2.Message = setInfo.AutoLaunch+"";
-            SendMessage(profile2);
-            commonData.ConnectProfile profile3 = new commonData.ConnectProfile();
-            profile3.Command = "MinWindow";
-            profile3.Message = setInfo.MinWindow + "";
-            SendMessage(profile3);
+            commonData.ConnectProfile autoLaunchProfile = new commonData.ConnectProfile();
+            autoLaunchProfile.Command = "AutoLaunch";
+            autoLaunchProfile.Message = setInfo.AutoLaunch+"";
+            SendMessage(autoLaunchProfile);
+            commonData.ConnectProfile minWindowProfile = new commonData.ConnectProfile();
+            minWindowProfile.Command = "MinWindow";
+            minWindowProfile.Message = setInfo.MinWindow + "";
+            SendMessage(minWindowProfile);
 
-            commonData.ConnectProfile profile4 = new commonData.ConnectProfile();
-            profile4.Command = "Timeout";
-            profile4.Message = setInfo.TimeOutDuration + "";
+            commonData.ConnectProfile timeoutProfile = new commonData.ConnectProfile();
+            timeoutProfile.Command = "Timeout";
+            timeoutProfile.Message = setInfo.TimeOutDuration + "";
             // The local countdown uses the same two-second margin as StartRun.
             timeoutSpan = setInfo.TimeOutDuration + 2;
             timeout = setInfo.TimeOutDuration + 2;
-            SendMessage(profile4);
+            SendMessage(timeoutProfile);
         }
 
     }

@@ -29,8 +29,7 @@ namespace OpenVPNClientUI
             // Unboxing needs an exact type match, so the third bound value must be a boxed long
             // and the first two boxed doubles, or the cast throws.
             double ThroughputLimit = (long) value[2];
-            ulong Divisor = 1;
-            Send = (Send + Receive) / Divisor;
+            Send = Send + Receive;
             // Values are rounded to two places per unit, so 3,221,225,472 shows "3GB/s".
             if (Send > 1024 * 1024 * 1024) {
                 return (Math.Round(Send / 1024 / 1024 / 1024, 2)).ToString() + "GB/s";
@@ -217,10 +216,10 @@ namespace OpenVPNClientUI
             {
                
                 rwls.EnterReadLock(); 
-                List<string> lines1;
+                List<string> lines;
                 try
                 {
-                    lines1 = System.IO.File.ReadLines(logPath, System.Text.Encoding.UTF8).ToList();
+                    lines = System.IO.File.ReadLines(logPath, System.Text.Encoding.UTF8).ToList();
                 }
                 finally
                 {
@@ -231,12 +230,12 @@ namespace OpenVPNClientUI
 
                 // Headers must be on even lines (0, 2, 4…), each followed by its message line, so
                 // the loop steps by two.
-                for (int i = 0; i < lines1.Count(); i = i + 2)
+                for (int i = 0; i < lines.Count(); i = i + 2)
                 {
                     // The lookarounds capture the text inside each bracket pair without the
                     // brackets, so "[a][b][c]" gives three matches.
                     var pattern = @"(?<=\[)(.+?)(?=\])";
-                    var match = Regex.Matches(lines1.ElementAt(i), pattern);
+                    var match = Regex.Matches(lines.ElementAt(i), pattern);
                     LogInfo local = new LogInfo();
                     if (match.Count >= 3)
                     {
@@ -248,7 +247,7 @@ namespace OpenVPNClientUI
                             local.ProfileServer = ProfileServer;
                             // The time field must parse as a DateTime, or the whole load throws.
                             local.LogTime = DateTime.Parse(match[2].Groups[1].Value);
-                            local.Message = lines1.ElementAt(i+1);
+                            local.Message = lines.ElementAt(i+1);
                             local.Message = local.Message.TrimEnd('\t');
                             local.Message = local.Message.Replace("\t", "\n");
                             localStatusList.Add(local);

@@ -7,7 +7,6 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using System.Windows.Media;
-using OpenVPNClientUI;
 
 namespace OpenVPNClientUI
 {
@@ -415,11 +414,10 @@ namespace OpenVPNClientUI
                     curProfile.Detail.PacketsS = strs[1];
                 }
 
-                // Ticks are 100 ns each, so dividing by 10000 gives milliseconds and dividing by
-                // 1000 again gives whole seconds. Both timestamps are cut to milliseconds before
+                // Milliseconds, then whole seconds. Both timestamps are cut to milliseconds before
                 // subtracting, so the result can be off by up to one millisecond. For example,
                 // 3725 seconds gives 01:02:05.
-                long changeValue = DateTime.Now.Ticks / 10000 - curProfile.Detail.ConnectedTime / 10000;
+                long changeValue = DateTime.Now.Ticks / TimeSpan.TicksPerMillisecond - curProfile.Detail.ConnectedTime / TimeSpan.TicksPerMillisecond;
                 long durationTime = changeValue / 1000;
 
                 int hours = (int)(durationTime) / 3600;
@@ -862,21 +860,21 @@ namespace OpenVPNClientUI
                     return;
                 }
 
-                TextBox textBoxEditeName = null;
+                TextBox textBoxEditName = null;
                 if (VisualTreeHelper.GetChildrenCount(stackPanel) > 1)
                 {
                     try
                     {
-                        textBoxEditeName = VisualTreeHelper.GetChild(stackPanel, 1) as TextBox;
+                        textBoxEditName = VisualTreeHelper.GetChild(stackPanel, 1) as TextBox;
                     }
                     catch
                     {
                         // ignored
                     }
                 }
-                if (textBoxEditeName != null)
+                if (textBoxEditName != null)
                 {
-                    string temp = textBoxEditeName.Text;
+                    string temp = textBoxEditName.Text;
                     List<SimpleProfile> simpleProfiles = SimpleProfileCaches.GetInstance().SimpleProfileList;
                     if (simpleProfiles != null)
                     {
@@ -916,14 +914,14 @@ namespace OpenVPNClientUI
                         {
                             // The persisted entry is matched by ProfileIndex from the TextBox Tag,
                             // so renames never hit another profile with a similar name.
-                            if (simpleProfiles[i].ProfileIndex == (string)textBoxEditeName.Tag)
+                            if (simpleProfiles[i].ProfileIndex == (string)textBoxEditName.Tag)
                             {
-                                simpleProfiles[i].ProfileName = textBoxEditeName.Text;
+                                simpleProfiles[i].ProfileName = textBoxEditName.Text;
                                 break;
                             }
                         }
                     }
-                    this.editProfile.ProfileName = textBoxEditeName.Text;
+                    this.editProfile.ProfileName = textBoxEditName.Text;
 
                     utility.saveJSONObject(SimpleProfileCaches.GetInstance().SimpleProfileList);
                     this.editProfile.IsEdit = false;
