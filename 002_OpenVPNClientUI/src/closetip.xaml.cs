@@ -21,7 +21,7 @@ namespace OpenVPNClientUI
         /// Any stored value except exactly "True", including a missing one, turns the notification
         /// off.
         /// </summary>
-        private void Page_Loaded(object sender, RoutedEventArgs e)
+        private void Window_Loaded(object sender, RoutedEventArgs e)
         {
             var notifyStr = utility.ReadIniValue("Settings", "ShowNotify");
             if (notifyStr == "True")
@@ -36,7 +36,7 @@ namespace OpenVPNClientUI
             this.DataContext = info;   
         }
 
-        private void connect_Click(object sender, RoutedEventArgs e)
+        private void ok_Click(object sender, RoutedEventArgs e)
         {
             // Writes the checkbox state back as "True" or "False", the only values the loader
             // treats as distinct.
