@@ -21,7 +21,7 @@ namespace OpenVPNClientUI
 
         [DllImport("USER32.DLL", CharSet = CharSet.Unicode)]
         private static extern IntPtr GetSystemMenu(IntPtr hWnd, uint bRevert);
-        [DllImport("USER32.DLL ", CharSet = CharSet.Unicode)]
+        [DllImport("USER32.DLL", CharSet = CharSet.Unicode)]
         private static extern uint RemoveMenu(IntPtr hMenu, uint nPosition, uint wFlags);
         [DllImport("user32.dll")]
         private static extern bool EnableMenuItem(IntPtr hMenu, uint uIDEnableItem, uint uEnable);
